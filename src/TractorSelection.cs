@@ -33,12 +33,14 @@ public class TractorSelection : MonoBehaviour {
 
     public void LeftButton()
     {
-		
+		PlayerPrefs.SetInt("Tractor",PlayerPrefs.GetInt("Tractor")-1);
+		Set();
 	}
 
     public void RightButton()
     {
-		
+		PlayerPrefs.SetInt("Tractor",PlayerPrefs.GetInt("Tractor")+1);
+		Set();
 	}
 
     public void NextButton()
@@ -61,18 +63,26 @@ public class TractorSelection : MonoBehaviour {
 
     public void yesButton()
     {
-
+        // There is no payment path: closes, unlocks nothing.
+        unlockDialogue.SetActive(false);
     }
 
     public void noButton()
     {
-
+        unlockDialogue.SetActive(false);
     }
 	public void Set()
 	{
 		// Hides the left button at the first tractor, since there is nothing before it; Tractors
 		// must hold at least one entry.
 		if(PlayerPrefs.GetInt("Tractor")==0){ leftBtn.SetActive(false);Tractors[0].gameObject.SetActive(true);}
+		int tractor=PlayerPrefs.GetInt("Tractor");
+		for(int i=0;i<Tractors.Length;i++) Tractors[i].SetActive(i==tractor);
+		Tractor1Specs.SetActive(tractor==0);
+		Tractor2Specs.SetActive(tractor==1);
+		Tractor3Specs.SetActive(tractor==2);
+		leftBtn.SetActive(tractor>0);
+		rightBtn.SetActive(tractor<Tractors.Length-1);
 	}
 
 }
