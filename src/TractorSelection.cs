@@ -75,7 +75,7 @@ public class TractorSelection : MonoBehaviour {
 	{
 		// Hides the left button at the first tractor, since there is nothing before it; Tractors
 		// must hold at least one entry.
-		if(PlayerPrefs.GetInt("Tractor")==0){ leftBtn.SetActive(false);Tractors[0].gameObject.SetActive(true);}
+		if(PlayerPrefs.GetInt("Tractor")==0){ leftBtn.SetActive(false);Tractors[0].SetActive(true);}
 		int tractor=PlayerPrefs.GetInt("Tractor");
 		for(int i=0;i<Tractors.Length;i++) Tractors[i].SetActive(i==tractor);
 		Tractor1Specs.SetActive(tractor==0);

@@ -37,7 +37,6 @@ public class GameObject(string name = null)
 	public readonly string name = name;
 	public readonly Transform transform = new();
 	public bool activeSelf { get; private set; } = true;
-	public GameObject gameObject => this;
 
 	public void SetActive(bool value) => activeSelf = value;
 
